@@ -9,10 +9,9 @@ namespace Logger
    public class ErrorLogger
     {
         /// <summary>
-        /// The date is fixed once, when the class is first used, so a process running past midnight
-        /// keeps writing to the earlier day's file.
+        /// The day's file, worked out on each read from folderPath and today's date.
         /// </summary>
-        public static string path = Convert.ToString("C:\\Users\\Public\\Documents\\Error\\ErrorLog_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
+        public static string path => Path.Combine(folderPath, "ErrorLog_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
         public static string folderPath = Convert.ToString("C:\\Users\\Public\\Documents\\Error");
 
         public static void SaveLog(string log)
@@ -59,9 +58,7 @@ namespace Logger
 
             using (StreamWriter writer = File.AppendText(path))
             {
-               // Labels do not match contents: "Error Line No" holds the whole stack trace, "Error
-               // Message" the short type name, "Error Location" the message.
-               string returnvalue = "Log Written Date: " + DateTime.Now.ToString() + nl + "Error Line No : " + Linenumber + nl + "Error Message: " + ErrorName + nl + "Exception Type: " + FormName + nl + "Error Location : " + ErrorLocation;
+               string returnvalue = "Log Written Date: " + DateTime.Now.ToString() + nl + "Stack Trace : " + Linenumber + nl + "Error Name: " + ErrorName + nl + "Exception Type: " + FormName + nl + "Error Message : " + ErrorLocation;
                // Only the stack trace goes to the console; a thrown exception that never had a
                // trace gives an empty line.
                Console.WriteLine(ex.StackTrace);
