@@ -42,10 +42,10 @@ namespace Logger
         {
             // Each field below is separated by a blank line.
             string nl = Environment.NewLine + Environment.NewLine;
-            string Linenumber = Convert.ToString(ex.StackTrace);
+            string StackTrace = Convert.ToString(ex.StackTrace);
             string ErrorName = Convert.ToString(ex.GetType().Name.ToString());
-            string FormName = Convert.ToString(ex.GetType().ToString());
-            string ErrorLocation = Convert.ToString(ex.Message.ToString());
+            string ExceptionType = Convert.ToString(ex.GetType().ToString());
+            string ErrorMessage = Convert.ToString(ex.Message.ToString());
             if (!Directory.Exists(folderPath))
             {
                 Directory.CreateDirectory(folderPath);
@@ -58,12 +58,12 @@ namespace Logger
 
             using (StreamWriter writer = File.AppendText(path))
             {
-               string returnvalue = "Log Written Date: " + DateTime.Now.ToString() + nl + "Stack Trace : " + Linenumber + nl + "Error Name: " + ErrorName + nl + "Exception Type: " + FormName + nl + "Error Message : " + ErrorLocation;
+               string entry = "Log Written Date: " + DateTime.Now.ToString() + nl + "Stack Trace : " + StackTrace + nl + "Error Name: " + ErrorName + nl + "Exception Type: " + ExceptionType + nl + "Error Message : " + ErrorMessage;
                // Only the stack trace goes to the console; a thrown exception that never had a
                // trace gives an empty line.
                Console.WriteLine(ex.StackTrace);
                 writer.WriteLine("-------------------------------------------------------------------------------------");
-                writer.WriteLine(returnvalue);
+                writer.WriteLine(entry);
                 writer.WriteLine("-------------------------------------------------------------------------------------");
                 writer.Flush();
                 writer.Close();
