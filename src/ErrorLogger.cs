@@ -12,7 +12,7 @@ namespace Logger
         /// The day's file, worked out on each read from folderPath and today's date.
         /// </summary>
         public static string path => Path.Combine(folderPath, "ErrorLog_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
-        public static string folderPath = Convert.ToString("C:\\Users\\Public\\Documents\\Error");
+        public static string folderPath = "C:\\Users\\Public\\Documents\\Error";
 
         public static void SaveLog(string log)
         {
